@@ -26,6 +26,11 @@ namespace WinFenreRix.Bus
         public double SoldeE { get => soldeE; set => soldeE = value; }
 
         /// <summary>
+        /// encapsule montant.
+        /// </summary>
+        public double Montant { get => montant; set => montant = value; }
+
+        /// <summary>
         /// The default constructor takes a sequence id from the base constructor, then sets
         /// admission fee 1000.00 and session fee 5000.00 directly, without the non-negative check.
         /// </summary>
