@@ -70,9 +70,12 @@ namespace WinFenreRix.Tests
         [InlineData("Jean3", false)]
         public void ValidNameBoundsAndPattern(string name, bool valid)
         {
-            ClsGeEx ex = Record.Exception(() => ClsValid.validName(name)) as ClsGeEx;
+            System.Exception ex = Record.Exception(() => ClsValid.validName(name));
 
-            Assert.Equal(valid, ex == null);
+            if (valid)
+                Assert.Null(ex);
+            else
+                Assert.IsType<ClsGeEx>(ex);
         }
 
         [Fact]
