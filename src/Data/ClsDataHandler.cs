@@ -31,8 +31,8 @@ namespace WinFenreRix.Data
         public static List<ClsProf> ReadFroFile()
         {
             List<ClsProf> profs = new List<ClsProf>();
-            // Throws if the file is missing; the reader is not closed if a line fails to parse.
-            StreamReader reader = new StreamReader(filePath);
+            // Throws if the file is missing; the reader is disposed even when a line fails to parse.
+            using StreamReader reader = new StreamReader(filePath);
             string ligne = null;
             while ((ligne = reader.ReadLine()) != null)
             {
@@ -73,7 +73,7 @@ namespace WinFenreRix.Data
         public static List<ClsEtudiant> ReadFroFile2()
         {
             List<ClsEtudiant> etudiants = new List<ClsEtudiant>();
-            StreamReader reader = new StreamReader(filePathy);
+            using StreamReader reader = new StreamReader(filePathy);
             string ligne = null;
             while ((ligne = reader.ReadLine()) != null)
             {
