@@ -11,14 +11,14 @@ namespace WinFenreRix.Data
     /// </summary>
     public class ClsDataHandler
     {
-        private static string filePath = "../../data/Profs.txt";
-        private static string filePathy = "../../data/Etudiants.txt";
+        private static string filePathProfs = "../../data/Profs.txt";
+        private static string filePathEtudiants = "../../data/Etudiants.txt";
 
         // ecrit la liste des profs dans le fichier.
         public static void WriteToFile(List<ClsProf> mesProfs)
         {
             // File.CreateText overwrites the whole file, so an empty list leaves an empty file.
-            using (StreamWriter writer = File.CreateText(filePath))
+            using (StreamWriter writer = File.CreateText(filePathProfs))
             {
                 // Field order here must match the indexes in ReadFroFile; a name never contains
                 // '|' because validName allows only letters and whitespace.
@@ -32,7 +32,7 @@ namespace WinFenreRix.Data
         {
             List<ClsProf> profs = new List<ClsProf>();
             // Throws if the file is missing; the reader is disposed even when a line fails to parse.
-            using StreamReader reader = new StreamReader(filePath);
+            using StreamReader reader = new StreamReader(filePathProfs);
             string ligne = null;
             while ((ligne = reader.ReadLine()) != null)
             {
@@ -62,7 +62,7 @@ namespace WinFenreRix.Data
         // ecrit la liste des etudiants dans le fichier.
         public static void WriteToFile2(List<ClsEtudiant> mesEtudiants)
         {
-            using (StreamWriter writer = File.CreateText(filePathy))
+            using (StreamWriter writer = File.CreateText(filePathEtudiants))
             {
                 foreach (ClsEtudiant etudiant in mesEtudiants)
                     writer.WriteLine(etudiant.Id + "|" + etudiant.Nom + "|" + etudiant.Prenom + "|" + etudiant.Type + "|" + etudiant.SocialAssur + "|" + etudiant.FraisAdmis + "|" + etudiant.FraisSession + "|" + etudiant.SoldeE);
@@ -73,7 +73,7 @@ namespace WinFenreRix.Data
         public static List<ClsEtudiant> ReadFroFile2()
         {
             List<ClsEtudiant> etudiants = new List<ClsEtudiant>();
-            using StreamReader reader = new StreamReader(filePathy);
+            using StreamReader reader = new StreamReader(filePathEtudiants);
             string ligne = null;
             while ((ligne = reader.ReadLine()) != null)
             {
