@@ -55,7 +55,6 @@ namespace WinFenreRix.Data
                 prof.Salaire = double.Parse(champs[7]);
                 profs.Add(prof);
             }
-            reader.Close();
             return profs;
         }
 
@@ -93,7 +92,6 @@ namespace WinFenreRix.Data
                 etudiant.SoldeE = double.Parse(champs[7]);
                 etudiants.Add(etudiant);
             }
-            reader.Close();
             return etudiants;
         }
     }
